@@ -121,9 +121,8 @@ namespace Image_Transferer
                     dr["CarryBag"] = al.carrybag;
                     dr["eAlbum"] = al.onlineELab;
                     dr["Remark"] = al.remark;
-                    // The status shown in the grid comes from the album's uploadStatus flag. An
-                    // album whose files were sent but whose server save failed also shows
-                    // Complete.
+                    // The status shown in the grid comes from the album's uploadStatus flag, which
+                    // is set only once the server has saved the album.
                     dr["UploadStatus"] = al.uploadStatus ? "Complete" : "Pending";
                     dt.Rows.Add(dr);
                     totalfiles += al.AlbumImages.Count;
@@ -304,9 +303,9 @@ namespace Image_Transferer
                     i = album.AlbumImages.Where(x => x.uoploadStatus == true).Count();
                     if (album.AlbumImages.Count == i)
                     {
-                        // uploadStatus is set before the server replies. If the server rejects the
-                        // save, the album still reads as uploaded but UploadedAlbums is not
-                        // raised. RunWorkerCompleted uses that gap to report "record not saved".
+                        // uploadStatus is set before the save, so that the record sent to the
+                        // server says the album is uploaded. A refused save sets it back, and the
+                        // album stays pending.
                         album.uploadStatus = true;
                         flag = true;
                         album.up2aws = false;
@@ -321,7 +320,10 @@ namespace Image_Transferer
                             UploadedAlbums++;
                         }
                         else
+                        {
+                            album.uploadStatus = false;
                             MyFunctions.WriteLogFile(this.Name, "backgrounfworker1_dowork", ares.Message);
+                        }
                     }
                     if (backgroundWorker1.CancellationPending)
                     {
@@ -531,7 +533,7 @@ namespace Image_Transferer
         {
             // The processed-files folder must already exist, because ResizeImage creates it.
             // Without it the upload does not start.
-            mainPath = Path.GetTempPath() + MyGlobal.AppName + "\\files\\";
+            mainPath = Path.GetTempPath() + MyGlobal.AppName + Path.DirectorySeparatorChar + "files" + Path.DirectorySeparatorChar;
             if (!Directory.Exists(mainPath))
             {
                 throw new System.IO.FileNotFoundException("album files not available");
@@ -565,9 +567,9 @@ namespace Image_Transferer
                     Properties.Settings.Default.Save();
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    if (Directory.Exists(mainPath + "files\\"))
+                    if (Directory.Exists(mainPath + "files" + Path.DirectorySeparatorChar))
                     {
-                        System.IO.Directory.Delete(mainPath + "files\\", true);
+                        System.IO.Directory.Delete(mainPath + "files" + Path.DirectorySeparatorChar, true);
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
                     }
@@ -706,6 +708,9 @@ namespace Image_Transferer
         }
         private void albumbag_Shown(object sender, EventArgs e)
         {
+            // Shown is handled once. Mono raises it again each time the form is made visible, as
+            // lbladdalbum_LinkClicked does after the album dialog.
+            Shown -= albumbag_Shown;
             WindowState = FormWindowState.Maximized;
             if (lbladdalbum.Enabled)
             {
@@ -722,7 +727,7 @@ namespace Image_Transferer
         {
             // mainPath is set here to the app's temp folder. CreateZipFile later changes it to the
             // files subfolder, and ResizeImage builds its paths from this value.
-            mainPath = Path.GetTempPath() + MyGlobal.AppName + "\\";
+            mainPath = Path.GetTempPath() + MyGlobal.AppName + Path.DirectorySeparatorChar;
             if (!Directory.Exists(mainPath))
                 Directory.CreateDirectory(mainPath);
             for (int j = 0; j < AlbumBag.Count; j++)
@@ -745,8 +750,8 @@ namespace Image_Transferer
         }
         private AlbumData ResizeImage(AlbumData album)
         {
-            string path = mainPath + "files\\";
-            path += "album_" + album.Extra1 + "\\";
+            string path = mainPath + "files" + Path.DirectorySeparatorChar;
+            path += "album_" + album.Extra1 + Path.DirectorySeparatorChar;
             GC.Collect();
             GC.WaitForPendingFinalizers();
             // The album's temp folder is emptied first so every run starts from clean copies. The
