@@ -20,7 +20,7 @@ namespace Image_Transferer.Tests
     {
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 40 };
         readonly Queue<string> answers;
-        readonly Queue<Action> steps = new Queue<Action>();
+        readonly List<Func<bool>> waits = new List<Func<bool>>();
         HashSet<Form> shown = new HashSet<Form>();
         public readonly List<string> Messages = new List<string>();
         public Action<Form> OnForm = f => { };
@@ -30,11 +30,7 @@ namespace Image_Transferer.Tests
             this.answers = new Queue<string>(answers);
             timer.Tick += (s, e) =>
             {
-                if (steps.Count > 0)
-                {
-                    steps.Dequeue()();
-                    return;
-                }
+                waits.RemoveAll(done => done());
                 // A window is handled when it appears; the open-file dialog's comes back each time.
                 var before = shown;
                 shown = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
@@ -95,18 +91,33 @@ namespace Image_Transferer.Tests
             Pump(() => watch.ElapsedMilliseconds >= milliseconds);
         }
 
-        /// <summary>Picks the files, all in one folder, in the program's open-file dialog: goes to
-        /// their folder, then, at the next tick, names them and presses Open.</summary>
+        /// <summary>Picks the files, all in one folder, in the program's open-file dialog as a
+        /// user does: once its file list has loaded, goes to their folder if they are not listed,
+        /// then names them and presses Open.</summary>
         public void ChooseFiles(Form dialog, params string[] files)
         {
             ComboBox name = dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             Button open = dialog.Controls.OfType<Button>().First(b => b.Text == "Open");
-            name.Text = Path.GetDirectoryName(files[0]);
-            open.PerformClick();
-            steps.Enqueue(() =>
+            ListView list = dialog.Controls.OfType<ListView>().First();
+            int listed = -1;
+            bool moved = false;
+            waits.Add(() =>
             {
-                name.Text = string.Join(" ", files.Select(f => "\"" + Path.GetFileName(f) + "\""));
-                open.PerformClick();
+                var names = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                if (files.All(f => names.Contains(Path.GetFileName(f))))
+                {
+                    name.Text = string.Join(" ", files.Select(f => "\"" + Path.GetFileName(f) + "\""));
+                    open.PerformClick();
+                    return true;
+                }
+                if (!moved && names.Count == listed)
+                {
+                    moved = true;
+                    name.Text = Path.GetDirectoryName(files[0]);
+                    open.PerformClick();
+                }
+                listed = names.Count;
+                return false;
             });
         }
 
