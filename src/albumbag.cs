@@ -303,13 +303,14 @@ namespace Image_Transferer
                     i = album.AlbumImages.Where(x => x.uoploadStatus == true).Count();
                     if (album.AlbumImages.Count == i)
                     {
-                        // uploadStatus is set before the save, so that the record sent to the
-                        // server says the album is uploaded. A refused save sets it back, and the
-                        // album stays pending.
+                        // uploadStatus is set for the record sent to the server, so that it says
+                        // the album is uploaded. It is set back once the record is made, and the
+                        // album stays pending until the server has saved it.
                         album.uploadStatus = true;
                         flag = true;
                         album.up2aws = false;
                         QueryString = JsonConvert.SerializeObject(album);
+                        album.uploadStatus = false;
                         qres = MyFunctions.SendDataToServer(MyGlobal.BaseUri + "savealbum", QueryString, MyGlobal.PostMethod);
                         ActionResponse ares = JsonConvert.DeserializeObject<ActionResponse>(qres);
                         // Only an "OK" status counts the album as uploaded. Any other reply is
@@ -320,16 +321,16 @@ namespace Image_Transferer
                             UploadedAlbums++;
                         }
                         else
-                        {
-                            album.uploadStatus = false;
                             MyFunctions.WriteLogFile(this.Name, "backgrounfworker1_dowork", ares.Message);
-                        }
                     }
                     if (backgroundWorker1.CancellationPending)
                     {
                         e.Cancel = true;
                     }
                     backgroundWorker1.ReportProgress(UploadedAlbums);
+                    // A cancel stops here, once the album's flags are reported and saved.
+                    if (e.Cancel)
+                        return;
                 }
                 backgroundWorker1.ReportProgress(UploadedAlbums);
             }
@@ -592,7 +593,7 @@ namespace Image_Transferer
                     else
                     {
                         MyFunctions.RefreshMessage(false, "All file not uploaded, Try again to upload pending files", lblmsg, errorProvider1, System.Drawing.Color.Red);
-                        btnstart.Enabled = false;
+                        btnstart.Enabled = true;
                     }
                     MessageBox.Show(lblmsg.Text, MyGlobal.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -794,12 +795,14 @@ namespace Image_Transferer
                     EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, 95L);
                     myEncoderParameters.Param[0] = myEncoderParameter;
 
-                    System.Drawing.Image image = System.Drawing.Image.FromFile(Original, true);
-                    var bitmap = new Bitmap(image);
-                    // The source's DPI is copied to the bitmap, because a new Bitmap would
-                    // otherwise carry a default resolution into the saved JPEG.
-                    bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
-                    bitmap.Save(tempath, jpgEncoder, myEncoderParameters);
+                    using (System.Drawing.Image image = System.Drawing.Image.FromFile(Original, true))
+                    using (var bitmap = new Bitmap(image))
+                    {
+                        // The source's DPI is copied to the bitmap, because a new Bitmap would
+                        // otherwise carry a default resolution into the saved JPEG.
+                        bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                        bitmap.Save(tempath, jpgEncoder, myEncoderParameters);
+                    }
                 }
                 else
                 {
