@@ -94,16 +94,16 @@ namespace Image_Transferer
             {
                 int totalfiles = 0;
                 DataTable dt = new DataTable();
-                dt.Columns.Add("AlbumName".ToString());
-                dt.Columns.Add("TotalImages".ToString());
-                dt.Columns.Add("Size".ToString());
-                dt.Columns.Add("Paper".ToString());
-                dt.Columns.Add("TP".ToString());
-                dt.Columns.Add("Cover".ToString());
-                dt.Columns.Add("CarryBag".ToString());
-                dt.Columns.Add("eAlbum".ToString());
-                dt.Columns.Add("Remark".ToString());
-                dt.Columns.Add("UploadStatus".ToString());
+                dt.Columns.Add("AlbumName");
+                dt.Columns.Add("TotalImages");
+                dt.Columns.Add("Size");
+                dt.Columns.Add("Paper");
+                dt.Columns.Add("TP");
+                dt.Columns.Add("Cover");
+                dt.Columns.Add("CarryBag");
+                dt.Columns.Add("eAlbum");
+                dt.Columns.Add("Remark");
+                dt.Columns.Add("UploadStatus");
                 int sr = 1;
                 DataRow dr;
                 foreach (AlbumData al in AlbumBag)
@@ -188,11 +188,11 @@ namespace Image_Transferer
                 // behind that row.
                 if (e.RowIndex < 0) return;
                 DataTable dtimg = new DataTable();
-                dtimg.Columns.Add("FileName".ToString());
-                dtimg.Columns.Add("fullname".ToString());
-                dtimg.Columns.Add("PageType".ToString());
-                dtimg.Columns.Add("Status".ToString());
-                dtimg.Columns.Add("UploadStatus".ToString());
+                dtimg.Columns.Add("FileName");
+                dtimg.Columns.Add("fullname");
+                dtimg.Columns.Add("PageType");
+                dtimg.Columns.Add("Status");
+                dtimg.Columns.Add("UploadStatus");
                 DataRow drIMG;
                 foreach (var item in AlbumBag[e.RowIndex].AlbumImages)
                 {
