@@ -73,8 +73,7 @@ namespace Image_Transferer
             {
                 AlbumFormOpened = true;
                 this.Visible = false;
-                DialogResult DoResult = frm.ShowDialog();
-                if (DoResult == DialogResult.OK)
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     AlbumBag.Add(frm.Current_Album);
                     this.Visible = true;
@@ -242,9 +241,8 @@ namespace Image_Transferer
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 backgroundWorker1.ReportProgress(UploadedAlbums);
-                bool res = false;
-                res = MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
-                res = MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
+                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
+                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
                 foreach (AlbumData album in AlbumBag)
                 {
                     // Albums already finished in an earlier run are still counted. This keeps
@@ -260,11 +258,10 @@ namespace Image_Transferer
                     // takes its data from the CurrentAlbum, CurrentFile and counter fields
                     // instead.
                     backgroundWorker1.ReportProgress(1);
-                    res = MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
+                    MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
                     CurrentAlbum = album.albumRef;
                     int i = 0;
                     backgroundWorker1.ReportProgress(UploadedAlbums);
-                    bool flag = false;
                     // The album is registered with the server before any of its files are sent,
                     // marked as FTP storage. The reply to this first call is not checked.
                     album.up2aws = false;
@@ -307,7 +304,6 @@ namespace Image_Transferer
                         // the album is uploaded. It is set back once the record is made, and the
                         // album stays pending until the server has saved it.
                         album.uploadStatus = true;
-                        flag = true;
                         album.up2aws = false;
                         QueryString = JsonConvert.SerializeObject(album);
                         album.uploadStatus = false;
@@ -358,9 +354,8 @@ namespace Image_Transferer
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 backgroundWorker1.ReportProgress(UploadedAlbums);
-                bool res = false;
-                res = MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
-                res = MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
+                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
+                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
                 foreach (AlbumData album in AlbumBag)
                 {
                     if (album.uploadStatus)
@@ -370,11 +365,10 @@ namespace Image_Transferer
                         continue;
                     }
                     backgroundWorker1.ReportProgress(1);
-                    res = MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
+                    MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
                     CurrentAlbum = album.albumRef;
                     int i = 0;
                     backgroundWorker1.ReportProgress(UploadedAlbums);
-                    bool flag = false;
                     foreach (AlbumImgData item in album.AlbumImages)
                     {
                         MyGlobal.TotalBytes = MyGlobal.UploadedBytes = 0;
@@ -400,7 +394,6 @@ namespace Image_Transferer
                     i = album.AlbumImages.Where(x => x.uoploadStatus == true).Count();
                     if (album.AlbumImages.Count == i)
                     {
-                        flag = true;
                         album.up2aws = false;
                         string QueryString = JsonConvert.SerializeObject(album);
                         string qres = MyFunctions.SendDataToServer(MyGlobal.BaseUri + "savealbum", QueryString, MyGlobal.PostMethod);
@@ -442,7 +435,6 @@ namespace Image_Transferer
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 backgroundWorker1.ReportProgress(UploadedAlbums);
-                bool res = true;
                 var fileTransferUtility = new TransferUtility(s3Client);
                 foreach (AlbumData album in AlbumBag)
                 {
@@ -456,7 +448,6 @@ namespace Image_Transferer
                     CurrentAlbum = album.albumRef;
                     int i = 0;
                     backgroundWorker1.ReportProgress(UploadedAlbums);
-                    bool flag = false;
                     foreach (AlbumImgData item in album.AlbumImages)
                     {
                         MyGlobal.TotalBytes = MyGlobal.UploadedBytes = 0;
@@ -491,7 +482,6 @@ namespace Image_Transferer
                     i = album.AlbumImages.Where(x => x.uoploadStatus == true).Count();
                     if (album.AlbumImages.Count == i)
                     {
-                        flag = true;
                         // up2aws set to true tells the server that this album's files are in S3
                         // storage. The FTP path sends false.
                         album.up2aws = true;
@@ -539,7 +529,6 @@ namespace Image_Transferer
             {
                 throw new System.IO.FileNotFoundException("album files not available");
             }
-            string zipFileName = "";
             foreach (AlbumData album in AlbumBag)
             {
                 // No archive is built here. Every album in the bag is only flagged as zipped.
@@ -626,8 +615,7 @@ namespace Image_Transferer
                 // The row picked is the one after the last uploaded album, using the count shown
                 // in txtuploaded. For example, with 2 albums uploaded, row 2, the third album, is
                 // shown.
-                var x = new DataGridViewCellEventArgs(0, Convert.ToInt32(txtuploaded.Text.Trim()));
-                dgvalbum_RowEnter(backgroundWorker1, x);
+                dgvalbum_RowEnter(backgroundWorker1, new DataGridViewCellEventArgs(0, Convert.ToInt32(txtuploaded.Text.Trim())));
                 dgvalbum.ClearSelection();
                 dgvalbum.Rows[Convert.ToInt32(txtuploaded.Text.Trim())].Selected = true;
                 // The bag is saved to settings on every progress report. If the program exits
@@ -700,8 +688,7 @@ namespace Image_Transferer
                 }
                 // The album row keeps refreshing once a second, so the file list reflects per-file
                 // flags set by the worker.
-                var xx = new DataGridViewCellEventArgs(0, Convert.ToInt32(txtuploaded.Text.Trim()));
-                dgvalbum_RowEnter(timer1, xx);
+                dgvalbum_RowEnter(timer1, new DataGridViewCellEventArgs(0, Convert.ToInt32(txtuploaded.Text.Trim())));
             }
             catch (System.Exception ex)
             {
@@ -738,10 +725,9 @@ namespace Image_Transferer
                 if (AlbumBag[j].uploadStatus) continue;
                 if (AlbumBag[j].resizeStatus)
                     continue;
-                var album = ResizeImage(AlbumBag[j]);
                 // The album is written back into the same slot. ResizeImage changes that same
                 // object and returns it.
-                AlbumBag[j] = album;
+                AlbumBag[j] = ResizeImage(AlbumBag[j]);
             }
         }
 
@@ -765,8 +751,7 @@ namespace Image_Transferer
             Directory.CreateDirectory(path);
             for (int i = 0; i < album.AlbumImages.Count; i++)
             {
-                var item = album.AlbumImages[i];
-                string Original = item.imgname;
+                string Original = album.AlbumImages[i].imgname;
                 Application.DoEvents();
                 string tempath = path + Path.GetFileName(Original);
                 // Two images in one album that share a file name would overwrite each other's
@@ -843,7 +828,6 @@ namespace Image_Transferer
 
         private void lblimagename_Click(object sender, EventArgs e)
         {
-            string ss = Properties.Settings.Default.albumbag;
         }
     }
 }
