@@ -36,7 +36,7 @@ namespace Image_Transferer
             s3Client = new AmazonS3Client(bucketRegion);
             lblpagetype.Text = lblimagename.Text = CurrentAlbum = CurrentFile = string.Empty;
             UploadedAlbums = UploadedFiles = 0;
-            dgvpics.BackgroundColor = dgvalbum.BackgroundColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            dgvpics.BackgroundColor = dgvalbum.BackgroundColor = System.Drawing.Color.White;
         }
 
         public albumbag(List<AlbumData> unUploadedAlbums)
@@ -45,7 +45,7 @@ namespace Image_Transferer
             s3Client = new AmazonS3Client(bucketRegion);
             lblpagetype.Text = lblimagename.Text = CurrentAlbum = CurrentFile = string.Empty;
             UploadedAlbums = UploadedFiles = 0;
-            dgvpics.BackgroundColor = dgvalbum.BackgroundColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            dgvpics.BackgroundColor = dgvalbum.BackgroundColor = System.Drawing.Color.White;
             // This constructor reloads albums left pending by an earlier session. Adding new
             // albums is turned off so that only the saved bag gets resumed.
             AlbumBag = unUploadedAlbums;
