@@ -9,7 +9,7 @@ namespace Image_Transferer
     /// </summary>
     public class AlbumData
     {
-        #region Deiclaration
+        #region Declaration
         private int _id;
         private int _userid;
         private object _labid;
@@ -120,7 +120,7 @@ namespace Image_Transferer
         private int _albumid;
         private int _userid;
         private string _imgname;
-        private bool _uoploadstatus;
+        private bool _uploadstatus;
         private object _extra;
         private string _createddate;
         private string _pagetype;
@@ -132,7 +132,7 @@ namespace Image_Transferer
         public int albumid { get { return _albumid; } set { _albumid = value; } }
         public int userid { get { return _userid; } set { _userid = value; } }
         public string imgname { get { return _imgname; } set { _imgname = value; } }
-        public bool uoploadStatus { get { return _uoploadstatus; } set { _uoploadstatus = value; } }
+        public bool uoploadStatus { get { return _uploadstatus; } set { _uploadstatus = value; } }
         public object extra { get { return _extra; } set { _extra = value; } }
         public string createddate { get { return _createddate; } set { _createddate = value; } }
         public string pagetype { get { return _pagetype; } set { _pagetype = value; } }

@@ -241,8 +241,8 @@ namespace Image_Transferer
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 backgroundWorker1.ReportProgress(UploadedAlbums);
-                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
-                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
+                MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
+                MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
                 foreach (AlbumData album in AlbumBag)
                 {
                     // Albums already finished in an earlier run are still counted. This keeps
@@ -258,7 +258,7 @@ namespace Image_Transferer
                     // takes its data from the CurrentAlbum, CurrentFile and counter fields
                     // instead.
                     backgroundWorker1.ReportProgress(1);
-                    MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
+                    MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
                     CurrentAlbum = album.albumRef;
                     int i = 0;
                     backgroundWorker1.ReportProgress(UploadedAlbums);
@@ -317,7 +317,7 @@ namespace Image_Transferer
                             UploadedAlbums++;
                         }
                         else
-                            MyFunctions.WriteLogFile(this.Name, "backgrounfworker1_dowork", ares.Message);
+                            MyFunctions.WriteLogFile(this.Name, "backgroundworker1_dowork", ares.Message);
                     }
                     if (backgroundWorker1.CancellationPending)
                     {
@@ -354,8 +354,8 @@ namespace Image_Transferer
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 backgroundWorker1.ReportProgress(UploadedAlbums);
-                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
-                MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
+                MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER);
+                MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER);
                 foreach (AlbumData album in AlbumBag)
                 {
                     if (album.uploadStatus)
@@ -365,7 +365,7 @@ namespace Image_Transferer
                         continue;
                     }
                     backgroundWorker1.ReportProgress(1);
-                    MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
+                    MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + MyGlobal.LABFOLDER + "/" + MyGlobal.STUDIOFOLDER + "/" + "album_" + album.Extra1);
                     CurrentAlbum = album.albumRef;
                     int i = 0;
                     backgroundWorker1.ReportProgress(UploadedAlbums);
@@ -404,7 +404,7 @@ namespace Image_Transferer
                             UploadedAlbums++;
                         }
                         else
-                            MyFunctions.WriteLogFile(this.Name, "backgrounfworker1_dowork", ares.Message);
+                            MyFunctions.WriteLogFile(this.Name, "backgroundworker1_dowork", ares.Message);
                     }
                     if (backgroundWorker1.CancellationPending)
                     {
@@ -494,7 +494,7 @@ namespace Image_Transferer
                             UploadedAlbums++;
                         }
                         else
-                            MyFunctions.WriteLogFile(this.Name, "backgrounfworker1_dowork", ares.Message);
+                            MyFunctions.WriteLogFile(this.Name, "backgroundworker1_dowork", ares.Message);
                     }
                     if (backgroundWorker1.CancellationPending)
                     {

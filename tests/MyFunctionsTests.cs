@@ -45,14 +45,14 @@ namespace Image_Transferer.Tests
         }
 
         [Fact]
-        public void FTPDirctoryExist_MakesFolderOnceAndFindsItAfter()
+        public void FTPDirectoryExist_MakesFolderOnceAndFindsItAfter()
         {
             string name = Guid.NewGuid().ToString("N");
-            Assert.True(MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + name));
+            Assert.True(MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + name));
             Assert.True(Directory.Exists(Path.Combine(lab.DataDir, "ftp", name)));
-            Assert.True(MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + name));
+            Assert.True(MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + name));
             // A folder whose parent is missing can't be made.
-            Assert.False(MyFunctions.FTPDirctoryExist(MyGlobal.FTPURL + "missing" + name + "/" + name));
+            Assert.False(MyFunctions.FTPDirectoryExist(MyGlobal.FTPURL + "missing" + name + "/" + name));
         }
 
         [Fact]
