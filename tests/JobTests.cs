@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Image_Transferer.Tests
 {
-    /// <summary>One test for each job in JOBS.md, through the program's own windows.</summary>
+    /// <summary>One test for each job a user does, through the program's own windows.</summary>
     [Collection("lab")]
     public class JobTests
     {
